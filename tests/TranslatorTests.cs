@@ -1,5 +1,4 @@
 using System.Globalization;
-using MelreZa.TranslationService;
 using Xunit;
 
 namespace MelreZa.TranslationService.Tests
@@ -8,11 +7,41 @@ namespace MelreZa.TranslationService.Tests
     public class TranslatorTests
     {
         [Fact]
-        public void PropertyReturnsEnglishText()
+        public void PropertyReturnsTextOfCultureSet()
         {
-            TranslateStrings.Culture = new CultureInfo("en");
+            var expected = new[]
+            {
+                ("en", "Anchor Coordinates"),
+                ("de-DE", "Ankerkoordinaten"),
+                ("fr-FR", "Coordonnées des chevilles"),
+                ("ru-RU", "Координаты анкеров"),
+                ("zh-CN", "锚栓坐标"),
+            };
+            foreach (var (culture, text) in expected)
+            {
+                TranslateStrings.Culture = new CultureInfo(culture);
 
-            Assert.Equal("Anchor Coordinates", TranslateStrings.anc_coord);
+                Assert.Equal(text, TranslateStrings.anc_coord);
+            }
+        }
+
+        [Fact]
+        public void TranslateReturnsGuiTextInCulture()
+        {
+            var translator = new Translator("de-DE");
+
+            Assert.Equal("Betonkantenbruch", translator.Translate("Concrete edge failure"));
+            Assert.Equal("Betonkantenbruch", translator.Translate("Concrete\redge failure"));
+            Assert.Equal("Anchor plate stiffness", translator.Translate("Anchor plate stiffness"));
+        }
+
+        [Fact]
+        public void TranslateDollarMessageTranslatesPhraseKeepsRestAndDropsDollar()
+        {
+            var translator = new Translator("de-DE");
+
+            Assert.Equal("Betonkantenbruch at anchor 2: 0.45", translator.Translate("$Concrete edge failure at anchor 2: 0.45"));
+            Assert.Equal("Zug: 5 kN, Querkraft: 2 kN", translator.Translate("$Tension: 5 kN, Shear: 2 kN"));
         }
 
         [Fact]
